@@ -1,0 +1,5 @@
+public enum InteractionType
+{
+    Dock,
+    Character
+}
