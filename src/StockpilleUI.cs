@@ -27,27 +27,26 @@ public class StockpilleUI : MonoBehaviour
 
     void Update()
     {
-        // Resource labels refresh only once at least one character is stockpiled.
         if (m_islandCharacterStockpile.m_stockpile.Count > 0)
         {
             // Counts distinct characters, not their stored amounts, so adding the same character
             // twice still counts once.
             m_characterText.text = $"{m_islandCharacterStockpile.m_stockpile.Keys.Count}/10";
-            
-            if (m_islandResourceStockpile.m_stockpile.ContainsKey("Wood"))
-            {
-                m_woodText.text = $"{m_islandResourceStockpile.m_stockpile["Wood"]}/10";
-            }
-            
-            if (m_islandResourceStockpile.m_stockpile.ContainsKey("Stone"))
-            {
-                m_stoneText.text = $"{m_islandResourceStockpile.m_stockpile["Stone"]}/10";
-            }
-            
-            if (m_islandResourceStockpile.m_stockpile.ContainsKey("Metal"))
-            {
-                m_metalText.text = $"{m_islandResourceStockpile.m_stockpile["Metal"]}/10";
-            }
+        }
+        
+        if (m_islandResourceStockpile.m_stockpile.ContainsKey("Wood"))
+        {
+            m_woodText.text = $"{m_islandResourceStockpile.m_stockpile["Wood"]}/10";
+        }
+        
+        if (m_islandResourceStockpile.m_stockpile.ContainsKey("Stone"))
+        {
+            m_stoneText.text = $"{m_islandResourceStockpile.m_stockpile["Stone"]}/10";
+        }
+        
+        if (m_islandResourceStockpile.m_stockpile.ContainsKey("Metal"))
+        {
+            m_metalText.text = $"{m_islandResourceStockpile.m_stockpile["Metal"]}/10";
         }
 
         bool win = true;
