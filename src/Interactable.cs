@@ -20,16 +20,19 @@ public class Interactable : MonoBehaviour
     
     void LateUpdate()
     {
-        // The canvas and player are spawned as clones, so lookups repeat each frame until both are
-        // found.
+        // The canvas and player are spawned as clones, so each lookup repeats each frame until its
+        // object is found.
         if (m_image == null || m_player == null)
         {
-            var uiElement = GameObject.Find("GameCanvas(Clone)/InteractionPopUp");
-            m_image = uiElement?.GetComponent<InteractablePopUpUI>();
-            
-            if (m_image != null)
+            if (m_image == null)
             {
-                m_image.m_found = true;
+                var uiElement = GameObject.Find("GameCanvas(Clone)/InteractionPopUp");
+                m_image = uiElement?.GetComponent<InteractablePopUpUI>();
+                
+                if (m_image != null)
+                {
+                    m_image.m_found = true;
+                }
             }
 
 
