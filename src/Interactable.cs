@@ -20,8 +20,8 @@ public class Interactable : MonoBehaviour
     
     void LateUpdate()
     {
-        // The canvas and player are spawned as clones, so each lookup repeats each frame until its
-        // object is found.
+        // The canvas and player are spawned as clones, so lookups repeat each frame until both are
+        // found, the popup's only until it is found.
         if (m_image == null || m_player == null)
         {
             if (m_image == null)
