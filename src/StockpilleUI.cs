@@ -49,8 +49,7 @@ public class StockpilleUI : MonoBehaviour
             m_metalText.text = $"{m_islandResourceStockpile.m_stockpile["Metal"]}/10";
         }
 
-        bool win = true;
-        win = m_islandCharacterStockpile.m_stockpile.Keys.Count >= 10;
+        bool win = m_islandCharacterStockpile.m_stockpile.Keys.Count >= 10;
         // ContainsKey comes first because reading a missing key would throw; a resource with no
         // entry has zero.
         win = win && 
