@@ -49,8 +49,7 @@ public class Stockpile<T> {
 	/// </summary>
 	public bool Copy(Stockpile<T> otherStockpile) {
 		foreach (var stockpileItem in otherStockpile.m_stockpile) {
-			var success = Add(stockpileItem.Key, stockpileItem.Value);
-			if (!success) {
+			if (!Add(stockpileItem.Key, stockpileItem.Value)) {
 				return false;
 			}
 		}
